@@ -73,6 +73,7 @@ namespace JetBrains.Rd.Impl
     }
 
     public bool Async { get; set; }
+    public bool ValueCanBeNull { get; set; }
 
     public static RdSignal<T> Read(SerializationCtx ctx, UnsafeReader reader, CtxReadDelegate<T> read, CtxWriteDelegate<T> write)
       => new RdSignal<T>(read, write).WithId(RdId.Read(reader));

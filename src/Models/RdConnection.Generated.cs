@@ -1,4 +1,5 @@
 namespace JdbcDriver.Backend.Contracts.Models {
+  using JetBrains.Rd.Base;
   /// <summary>
   /// Connection model shared by the front end and the driver process. The metadata is a property
   /// that syncs its value; commit, rollback, savepoints, validity, schema, state and the setters

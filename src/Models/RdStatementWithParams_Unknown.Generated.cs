@@ -4,6 +4,7 @@
 
 namespace JdbcDriver.Backend.Contracts.Models 
 {
+  using JetBrains.Rd.Base;
   public sealed class RdStatementWithParams_Unknown : JdbcDriver.Backend.Contracts.Models.RdStatementWithParams
   {
     /// <summary>

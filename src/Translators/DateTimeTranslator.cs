@@ -51,7 +51,7 @@ namespace JdbcDriver.Backend.Contracts.Translators
             // seconds, so any fraction of a second in it is cut off.
             var subMillisecondsNanos = dateTimeOffset.Ticks.ToSubMillisecondNanos();
 
-            return new RdDateTimeOffset((int) dateTimeOffset.Offset.TotalSeconds, dateTimeOffset.DateTime,
+            return new RdDateTimeOffset((int) dateTimeOffset.Offset.TotalSeconds, dateTimeOffset.DateTime.AddTicks(-subMillisecondsNanos.ToTicks()),
                 subMillisecondsNanos);
         }
 
@@ -59,20 +59,20 @@ namespace JdbcDriver.Backend.Contracts.Translators
         {
             var subMillisecondsNanos = dateTimeOffset.TimeOfDay.Ticks.ToSubMillisecondNanos();
             // Only the time of day is sent, rebased on 1970-01-01; the original date is lost.
-            var datetime = StartOfEpoch + dateTimeOffset.TimeOfDay;
+            var datetime = (StartOfEpoch + dateTimeOffset.TimeOfDay).AddTicks(-subMillisecondsNanos.ToTicks());
             return new RdTimeOffset((int) dateTimeOffset.Offset.TotalSeconds, datetime, subMillisecondsNanos);
         }
 
         public static RdDateTime ToRdDateTime(this DateTime dateTime)
         {
             var subMillisecondsNanos = dateTime.Ticks.ToSubMillisecondNanos();
-            return new RdDateTime(dateTime, subMillisecondsNanos);
+            return new RdDateTime(dateTime.AddTicks(-subMillisecondsNanos.ToTicks()), subMillisecondsNanos);
         }
 
         public static RdTime ToRdTime(this TimeSpan timeSpan)
         {
             var subMillisecondsNanos = timeSpan.Ticks.ToSubMillisecondNanos();
-            return new RdTime(StartOfEpoch + timeSpan, subMillisecondsNanos);
+            return new RdTime((StartOfEpoch + timeSpan).AddTicks(-subMillisecondsNanos.ToTicks()), subMillisecondsNanos);
         }
 
         public static RdDate ToRdDate(this Date date)

@@ -1,0 +1,113 @@
+using JetBrains.Rd;
+using JetBrains.Rd.Base;
+using JetBrains.Rd.Impl;
+using JetBrains.Rd.Util;
+using JetBrains.Serialization;
+
+namespace JdbcDriver.Backend.Contracts.Models
+{
+  /// <summary>
+  /// Request to bind an RdTimeOffset, possibly null, with its SQL type code. Value equality and
+  /// hashing come from RdTimeOffset, and both are used by Equals and GetHashCode below.
+  /// </summary>
+  public sealed class RdSetTimeOffsetRequest : RdSetValueRequest
+  {
+    public RdTimeOffset Value { get; private set; }
+    public RdSetTimeOffsetRequest(RdTimeOffset value, int sqlType) : base(sqlType)
+    {
+      Value = value;
+    }
+
+    //custom equals
+    #region Equals
+
+    public override bool Equals(object obj)
+    {
+      if (obj == null) return false;
+      if (ReferenceEquals(this, obj)) return true;
+      // The exact type check means an RdSetTimeOffsetRequest never equals an RdSetTimeRequest,
+      // even when both hold null and the same SqlType.
+      if (obj.GetType() != GetType()) return false;
+      return Equals((RdSetTimeOffsetRequest) obj);
+    }
+
+    public bool Equals(RdSetTimeOffsetRequest other)
+    {
+      if (other == null) return false;
+      if (ReferenceEquals(this, other)) return true;
+      return
+        object.Equals(Value, other.Value) && 
+        SqlType == other.SqlType;
+    }
+    #endregion
+
+    //custom hashcode
+    #region HashCode
+
+    public override int GetHashCode()
+    {
+      unchecked
+      {
+        int hash = 0;
+        // A null Value adds 0, so a null request with SqlType 2013 hashes to 2013.
+        hash = hash * 31 + (Value == null ? 0 : Value.GetHashCode());
+        hash = hash * 31 + (SqlType.GetHashCode());
+        return hash;
+      }
+    }
+    #endregion
+
+    //pretty printer
+    #region PrettyPrint
+    public void Print(PrettyPrinter printer)
+    {
+      printer.Println("RdSetTimeOffsetRequest (");
+      using (printer.IndentCookie()) {
+        printer.Print("value = "); Value.PrintEx(printer); printer.Println();
+        printer.Print("sqlType = "); SqlType.PrintEx(printer); printer.Println();
+      }
+      printer.Print(")");
+    }
+    #endregion
+    public override string ToString() {
+      var printer = new SingleLinePrettyPrinter(); Print(printer); return printer.ToString();
+    }
+
+    //deserializer
+    #region Deserializer
+
+    public static CtxReadDelegate<RdSetTimeOffsetRequest> Read = (ctx, reader) =>
+    {
+      SerializationCtx localVarctx = ctx;
+      UnsafeReader readerLocal = reader;
+      // The field order must match Write: the int SQL type first, then the nullable time with
+      // offset.
+      int sqlType = readerLocal.ReadInt();
+      return new RdSetTimeOffsetRequest(ReadRdTimeOffsetNullable(localVarctx, readerLocal), sqlType);
+    };
+
+    public static CtxReadDelegate<RdTimeOffset> ReadRdTimeOffsetNullable = SerializersEx.NullableClass<RdTimeOffset>(RdTimeOffset.Read);
+
+    #endregion
+
+    //serializer
+    #region Serializer
+
+    public static CtxWriteDelegate<RdSetTimeOffsetRequest> Write = (ctx, writer, value) =>
+    {
+      SerializationCtx localVarctx = ctx;
+      UnsafeWriter writerLocal = writer;
+      RdSetTimeOffsetRequest valueLocal = value;
+      writerLocal.Write(valueLocal.SqlType);
+      WriteRdTimeOffsetNullable(localVarctx, writerLocal, valueLocal.Value);
+    };
+
+    /// <summary>
+    /// Paired with ReadRdTimeOffsetNullable. Both wrap the RdTimeOffset serializers the same way,
+    /// so they stay aligned.
+    /// </summary>
+    public static CtxWriteDelegate<RdTimeOffset> WriteRdTimeOffsetNullable = SerializersEx.NullableClass<RdTimeOffset>(RdTimeOffset.Write);
+
+    #endregion
+  }
+}
