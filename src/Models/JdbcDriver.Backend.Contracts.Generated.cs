@@ -527,7 +527,7 @@ namespace JdbcDriver.Backend.Contracts.Models {
     public bool Equals(RdGetBytesResponse other) {
       if (other == null) return false;
       if (ReferenceEquals(this, other)) return true;
-      return Equals(Value, other.Value) && Type == other.Type;
+      return (Value == null ? other.Value == null : other.Value != null && System.Linq.Enumerable.SequenceEqual(Value, other.Value)) && Type == other.Type;
     }
     
     public override int GetHashCode() {unchecked {

@@ -401,7 +401,7 @@ namespace JdbcDriver.Backend.Contracts.Models {
         object.Equals(Catalog, other.Catalog) &&
         object.Equals(SchemaPattern, other.SchemaPattern) &&
         object.Equals(TablePattern, other.TablePattern) &&
-        object.Equals(Types, other.Types);
+        (Types == null ? other.Types == null : other.Types != null && System.Linq.Enumerable.SequenceEqual(Types, other.Types));
     }
     
     public override int GetHashCode() {

@@ -37,7 +37,7 @@ namespace JdbcDriver.Backend.Contracts.Models
       if (other == null) return false;
       if (ReferenceEquals(this, other)) return true;
       return
-        object.Equals(Value, other.Value) && 
+        (Value == null ? other.Value == null : other.Value != null && System.Linq.Enumerable.SequenceEqual(Value, other.Value)) && 
         SqlType == other.SqlType;
     }
     #endregion
