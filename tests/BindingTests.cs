@@ -82,7 +82,7 @@ namespace JdbcDriver.Backend.Contracts.Tests
     private static RdResultSetInitialState ResultSetState(int id) => new RdResultSetInitialState(10, 1000, 1003, 0, 1007, 1, 2, 0, id);
 
     [Fact]
-    public void RootModelSharesDriverMapsLogAndTerminate()
+    public void The_root_model_shares_its_driver_maps_log_and_terminate()
     {
       using var ends = new Ends();
       var logged = new List<string>();
@@ -106,7 +106,27 @@ namespace JdbcDriver.Backend.Contracts.Tests
     }
 
     [Fact]
-    public void DriverAcceptsUrlsListsPropertiesAndConnects()
+    public void Every_entity_crosses_with_the_ids_of_its_children()
+    {
+      using var ends = new Ends();
+      ends.ServeDriver();
+      var connection = new RdConnection();
+      connection.Metadata.Value = new RdDatabaseMetadata("15.2", 15, 2);
+      ends.Back.Connections[1] = connection;
+      ends.Back.BasicStatements[1] = new RdBasicStatement(1);
+      ends.Back.PreparedStatements[1] = new RdPreparedStatement(1);
+      ends.Back.CallableStatements[1] = new RdCallableStatement(1);
+      var resultSet = new RdResultSet();
+      resultSet.FetchWindow.Value = new RdFetchWindow();
+      ends.Back.ResultSets[1] = resultSet;
+      ends.Back.Parameters[1] = new RdStatementParameter(1);
+
+      // Every child prints with its id, so equal printed forms mean each child kept its id by name.
+      Assert.Equal(ends.Back.ToString(), ends.Front.ToString());
+    }
+
+    [Fact]
+    public void The_driver_accepts_urls_lists_properties_and_connects()
     {
       using var ends = new Ends();
       var driver = ends.ServeDriver();
@@ -131,7 +151,7 @@ namespace JdbcDriver.Backend.Contracts.Tests
     }
 
     [Fact]
-    public void ConnectionCallsSignalsAndMetadataCross()
+    public void A_connections_calls_signals_and_metadata_cross()
     {
       using var ends = new Ends();
       var (back, front) = ends.Connect();
@@ -162,7 +182,7 @@ namespace JdbcDriver.Backend.Contracts.Tests
     }
 
     [Fact]
-    public void MetadataRequestReachesTheHandlerAndNamesAResultSet()
+    public void A_metadata_request_reaches_the_handler_and_names_a_result_set()
     {
       using var ends = new Ends();
       var (back, front) = ends.Connect();
@@ -183,7 +203,7 @@ namespace JdbcDriver.Backend.Contracts.Tests
     }
 
     [Fact]
-    public void StatementCallsReturnEveryResultKind()
+    public void Statement_calls_return_every_result_kind()
     {
       using var ends = new Ends();
       var (backConnection, frontConnection) = ends.Connect();
@@ -215,7 +235,7 @@ namespace JdbcDriver.Backend.Contracts.Tests
     }
 
     [Fact]
-    public void PreparedStatementParametersCarryValuesBothWays()
+    public void Parameters_of_a_statement_carry_values_both_ways()
     {
       using var ends = new Ends();
       var (backConnection, frontConnection) = ends.Connect();
@@ -259,7 +279,7 @@ namespace JdbcDriver.Backend.Contracts.Tests
     }
 
     [Fact]
-    public void ResultSetFillsTheFrontEndsFetchWindowAndTakesUpdates()
+    public void A_result_set_fills_the_front_ends_fetch_window_and_takes_updates()
     {
       using var ends = new Ends();
       var back = new RdResultSet();
@@ -295,7 +315,7 @@ namespace JdbcDriver.Backend.Contracts.Tests
     }
 
     [Fact]
-    public void HandlerExceptionIsThrownFromTheCaller()
+    public void A_handlers_exception_is_thrown_from_the_callers_Sync()
     {
       using var ends = new Ends();
       var driver = ends.ServeDriver();

@@ -253,6 +253,28 @@ namespace JdbcDriver.Backend.Contracts.Tests
         }
 
         [Fact]
+        public void A_statement_keeps_its_subtype_and_its_childrens_ids_or_falls_back_to_its_Unknown()
+        {
+            var unknowns = new Serializers();
+            unknowns.Register(RdStatement_Unknown.Read, RdStatement_Unknown.Write);
+            unknowns.Register(RdStatementWithParams_Unknown.Read, RdStatementWithParams_Unknown.Write);
+            var identities = new Identities(IdKind.Server);
+            foreach (var statement in new RdStatement[] { new RdBasicStatement(1), new RdPreparedStatement(2), new RdCallableStatement(3) })
+            {
+                statement.Identify(identities, RdId.Root.Mix("statement" + statement.Id));
+                var read = Wire.RoundTrip(RdStatement.Write, RdStatement.Read, statement);
+                Assert.IsType(statement.GetType(), read);
+                Assert.Equal(statement.ToString(), read.ToString());
+
+                var unknown = statement is RdStatementWithParams withParams
+                    ? Wire.RoundTrip(RdStatementWithParams.Write, RdStatementWithParams.Read, withParams, new SerializationCtx(unknowns))
+                    : Wire.RoundTrip(RdStatement.Write, RdStatement.Read, statement, new SerializationCtx(unknowns));
+                Assert.IsType(statement is RdStatementWithParams ? typeof(RdStatementWithParams_Unknown) : typeof(RdStatement_Unknown), unknown);
+                Assert.Equal(statement.ToString().Substring(statement.GetType().Name.Length), unknown.ToString().Substring(unknown.GetType().Name.Length));
+            }
+        }
+
+        [Fact]
         public void Values_of_different_subtypes_are_not_equal()
         {
             Assert.NotEqual<object>(new RdSetIntRequest(5, 4), new RdSetLongRequest(5L, 4));
