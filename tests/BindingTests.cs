@@ -279,12 +279,14 @@ namespace JdbcDriver.Backend.Contracts.Tests
     }
 
     [Fact]
-    public void A_result_set_fills_the_front_ends_fetch_window_and_takes_updates()
+    public void A_result_set_fills_the_front_ends_fetch_window_and_takes_row_changes()
     {
       using var ends = new Ends();
       var back = new RdResultSet();
-      var updates = new List<RdUpdateRowRequest>();
+      var updates = new List<object>();
       back.UpdateRow.Set(request => { updates.Add(request); return Unit.Instance; });
+      back.InsertRow.Set(request => { updates.Add(request); return Unit.Instance; });
+      back.Next.Advise(ends.Lifetime, _ => updates.Add("next"));
       back.FetchWindow.Advise(ends.Lifetime, window =>
       {
         if (window == null) return;
@@ -306,12 +308,15 @@ namespace JdbcDriver.Backend.Contracts.Tests
       var update = new RdUpdateRowRequest(0, new List<RdSetResultSetColumn>
         {new RdSetResultSetColumn(new RdIndexIdentifier(1), new RdSetIntRequest(2, 4)), new RdSetResultSetColumn(new RdNameIdentifier("name"), new RdSetStringRequest("x", 12))});
       Ends.Call(front.UpdateRow, update);
+      var insert = new RdInsertRowRequest(new List<RdSetResultSetColumn> {new RdSetResultSetColumn(new RdIndexIdentifier(2), new RdSetNullRequest(12))});
+      Ends.Call(front.InsertRow, insert);
+      Ends.Fire(front.Next, Unit.Instance);
 
       var row = Assert.Single(rows);
       Assert.Equal(new RdGetValueResponse[] {new RdGetIntResponse(1, 4), new RdNullResponse(12)}, row.Columns.Select(c => c.Value));
       Assert.Equal(new RdDbmsError(1205, "40001", "deadlock"), Assert.Single(errors));
       Assert.True(window.Finished.Value);
-      Assert.Equal(update, Assert.Single(updates));
+      Assert.Equal(new object[] {update, insert, "next"}, updates);
     }
 
     [Fact]
