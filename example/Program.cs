@@ -15,8 +15,8 @@ var url = args.Length > 0 ? args[0] : "jdbc:dotnet://localhost/sample";
 using var definition = new LifetimeDefinition();
 var lifetime = definition.Lifetime;
 var (backWire, frontWire) = InProcessWire.CreatePair();
-var back = new JdbcModel(lifetime, new Protocol("back end", new Identities(IdKind.Server), backWire));
-var front = new JdbcModel(lifetime, new Protocol("front end", new Identities(IdKind.Client), frontWire));
+var back = new JdbcModel(lifetime, new Protocol(new Identities(IdKind.Server), backWire));
+var front = new JdbcModel(lifetime, new Protocol(new Identities(IdKind.Client), frontWire));
 
 // The back end: a driver whose prepared statements answer a query with one row made of the
 // parameters' values.

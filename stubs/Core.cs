@@ -12,7 +12,6 @@ namespace JetBrains.Core
     public bool Equals(Unit other) => true;
     public override bool Equals(object obj) => obj is Unit;
     public override int GetHashCode() => 0;
-    public override string ToString() => "<unit>";
   }
 }
 

@@ -148,7 +148,6 @@ namespace JetBrains.Rd
 
   public interface IProtocol
   {
-    string Name { get; }
     IIdentities Identities { get; }
     ISerializers Serializers { get; }
     SerializationCtx SerializationContext { get; }
@@ -157,16 +156,14 @@ namespace JetBrains.Rd
 
   public sealed class Protocol : IProtocol
   {
-    public Protocol(string name, IIdentities identities, IWire wire)
+    public Protocol(IIdentities identities, IWire wire)
     {
-      Name = name;
       Identities = identities;
       Wire = wire;
       Serializers = new Impl.Serializers();
       SerializationContext = new SerializationCtx(Serializers);
     }
 
-    public string Name { get; }
     public IIdentities Identities { get; }
     public ISerializers Serializers { get; }
     public SerializationCtx SerializationContext { get; }

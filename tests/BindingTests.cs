@@ -29,8 +29,8 @@ namespace JdbcDriver.Backend.Contracts.Tests
     public Ends()
     {
       var (backWire, frontWire) = InProcessWire.CreatePair();
-      Back = new JdbcModel(Definition.Lifetime, new Protocol("back end", new Identities(IdKind.Server), backWire));
-      var front = new Protocol("front end", new Identities(IdKind.Client), frontWire);
+      Back = new JdbcModel(Definition.Lifetime, new Protocol(new Identities(IdKind.Server), backWire));
+      var front = new Protocol(new Identities(IdKind.Client), frontWire);
       Front = new JdbcModel(FrontTerminate, new RdProperty<RdDriver>(RdDriver.Read, RdDriver.Write),
         Map(RdConnection.Read, RdConnection.Write), Map(RdBasicStatement.Read, RdBasicStatement.Write),
         Map(RdPreparedStatement.Read, RdPreparedStatement.Write), Map(RdCallableStatement.Read, RdCallableStatement.Write),
