@@ -29,7 +29,7 @@ namespace JetBrains.Rd.Base
     protected LifetimeDefinition BindValue(Lifetime lifetime, object value)
     {
       if (!(value is RdBindableBase bindable) || !IsBound) return null;
-      if (bindable.RdId.IsNil) bindable.Identify(BoundProtocol.Identities, BoundProtocol.Identities.Next(RdId));
+      IdentifyValue(BoundProtocol.Identities, bindable);
       var definition = lifetime.CreateNested();
       bindable.Bind(definition.Lifetime, BoundProtocol);
       return definition;
@@ -174,7 +174,7 @@ namespace JetBrains.Rd.Impl
       _valueBinding?.Terminate();
       _value = value;
       _hasValue = true;
-      _valueBinding = IsBound ? BindValue(_bindLifetime, value) : null;
+      _valueBinding = BindValue(_bindLifetime, value);
     }
 
     public override void Print(Util.PrettyPrinter printer)
