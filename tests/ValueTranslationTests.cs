@@ -41,6 +41,13 @@ namespace JdbcDriver.Backend.Contracts.Tests
             { new RdSetDateTimeOffsetRequest(new RdDateTimeOffset(-28800, DateTime.SpecifyKind(MomentMs, DateTimeKind.Utc), 456700), 2014), new DateTimeOffset(Moment, PacificOffset) },
             { new RdSetXmlRequest("<a/>", 2009), "<a/>" },
             { new RdSetNullRequest(4), null },
+            // A null value, as a front end sends for setBigDecimal(i, null) or setDate(i, null).
+            { new RdSetBigDecimalRequest(null, 3), null },
+            { new RdSetDateRequest(null, 91), null },
+            { new RdSetDateTimeRequest(null, 93), null },
+            { new RdSetTimeRequest(null, 92), null },
+            { new RdSetTimeOffsetRequest(null, 2013), null },
+            { new RdSetDateTimeOffsetRequest(null, 2014), null },
         };
 
         [Theory]

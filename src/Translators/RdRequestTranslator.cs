@@ -31,19 +31,19 @@ namespace JdbcDriver.Backend.Contracts.Translators
                 case RdSetDoubleRequest rdSetDouble:
                     return rdSetDouble.Value;
                 case RdSetBigDecimalRequest rdSetBigDecimal:
-                    return rdSetBigDecimal.Value.FromRdDecimal();
+                    return rdSetBigDecimal.Value?.FromRdDecimal();
                 case RdSetBytesRequest rdSetBytes:
                     return rdSetBytes.Value;
                 case RdSetDateRequest rdSetDate:
-                    return rdSetDate.Value.ToDate();
+                    return rdSetDate.Value?.ToDate();
                 case RdSetDateTimeRequest rdSetDatetime:
-                    return rdSetDatetime.Value.ToDateTime();
+                    return rdSetDatetime.Value?.ToDateTime();
                 case RdSetTimeRequest rdSetTime:
-                    return rdSetTime.Value.ToTimeSpan();
+                    return rdSetTime.Value?.ToTimeSpan();
                 case RdSetTimeOffsetRequest rTimeOffsetRequest:
-                    return rTimeOffsetRequest.Value.ToOffset();
+                    return rTimeOffsetRequest.Value?.ToOffset();
                 case RdSetDateTimeOffsetRequest rdSetDateTimeOffsetRequest:
-                    return rdSetDateTimeOffsetRequest.Value.ToOffset();
+                    return rdSetDateTimeOffsetRequest.Value?.ToOffset();
                 case RdSetXmlRequest rdSetXml:
                     return rdSetXml.Value;
                 // An explicit null request maps to null; any other request type that is not listed
